@@ -1,0 +1,30 @@
+using UnityEngine;
+
+public class FAdeCameraOut : MonoBehaviour {
+  public Texture fadeTexture;
+  public Color currentColor;
+  private Color startColor = new Color(0,0,0,0);
+  private Color endColor = new Color(0,0,0,1);
+  private float duration = 8;
+
+  void Awake(){
+    
+  }
+  
+  // Use this for initialization
+  void Start () {
+    currentColor = new Color (0, 0, 0, 0);
+  }
+  
+  void OnGUI() {
+    GUI.color = currentColor;
+    GUI.DrawTexture(new Rect(0, 0, Screen.width, Screen.height), fadeTexture);
+  }
+  
+  void Update () {
+    currentColor = Color.Lerp(startColor, endColor, Time.time / duration);
+    print(currentColor);
+    if(startColor == endColor)
+      enabled = false;
+	}
+}

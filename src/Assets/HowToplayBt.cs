@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class HowToplayBt : MonoBehaviour {
+	public ButtonSound _ButtonSound;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	
+	void OnMouseUp(){
+		_ButtonSound.buttonSound ();
+		Camera.main.transform.position = new Vector3 (100, 1, -10);
+	}
+}
