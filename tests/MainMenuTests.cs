@@ -14,13 +14,14 @@ public class MainMenuTests : Play {
 
   [Fact]
   public void PlayTurnsTheShipFliesOffAndStartsTheGame() {
+    Do("wait 9");
     Assert.Equal("sound Button\n", Do("click PlayBt"));
     var ship = Find("SpaceShip");
     Assert.False(ship.GetComponent<RotateShip>().enabled);
     var angles = ship.transform.eulerAngles;
     Assert.Equal((355f, 200f, 218f), (MathF.Round(angles.x), MathF.Round(angles.y), MathF.Round(angles.z)));
     Assert.Equal("animation SpaceShip fly\n", Do("wait 0.6"));
-    Assert.True(Find("MoveShipSound").GetComponent<FAdeCameraOut>().currentColor.a > 0);
+    Assert.InRange(Find("MoveShipSound").GetComponent<FAdeCameraOut>().currentColor.a, 0.001f, 0.1f);
     Assert.Equal("level GamePlay\n", Do("wait 3"));
     Assert.NotNull(Find("Score"));
   }
@@ -80,10 +81,13 @@ public class MainMenuTests : Play {
   [Fact]
   public void TheMenuFadesInAndThePlayTextureMoves() {
     Do("wait 1.5");
-    Assert.EndsWith("RGBA(0.000, 0.000, 0.000, 0.500)\n", errors.ToString());
+    Assert.EndsWith("RGBA(0.000, 0.000, 0.000, 0.507)\n", errors.ToString());
     Assert.Equal(0.3f, Find("PlayBt").GetComponent<Renderer>().material.GetTextureOffset("_MainTex").x, 3);
-    Do("wait 1.5");
+    Do("wait 1.52");
     Assert.EndsWith("RGBA(0.000, 0.000, 0.000, 0.000)\n", errors.ToString());
+    Application.LoadLevel("MainMenu");
+    Do("wait 0.04");
+    Assert.EndsWith("RGBA(0.000, 0.000, 0.000, 1.000)\n", errors.ToString());
   }
 
   [Fact]

@@ -6,6 +6,7 @@ public class FAdeCameraOut : MonoBehaviour {
   private Color startColor = new Color(0,0,0,0);
   private Color endColor = new Color(0,0,0,1);
   private float duration = 8;
+  private float startTime;
 
   void Awake(){
     
@@ -14,6 +15,7 @@ public class FAdeCameraOut : MonoBehaviour {
   // Use this for initialization
   void Start () {
     currentColor = new Color (0, 0, 0, 0);
+    startTime = Time.time;
   }
   
   void OnGUI() {
@@ -22,7 +24,7 @@ public class FAdeCameraOut : MonoBehaviour {
   }
   
   void Update () {
-    currentColor = Color.Lerp(startColor, endColor, Time.time / duration);
+    currentColor = Color.Lerp(startColor, endColor, (Time.time - startTime) / duration);
     print(currentColor);
     if(startColor == endColor)
       enabled = false;

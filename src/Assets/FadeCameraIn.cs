@@ -6,10 +6,12 @@ public class FadeCameraIn : MonoBehaviour {
   private Color startColor = new Color(0,0,0,1);
   private Color endColor = new Color(0,0,0,0);
   private float duration = 3;
+  private float startTime;
 
   // Use this for initialization
   void Start () {
     currentColor = new Color (0, 0, 0, 1);
+    startTime = Time.time;
   }
   
   void OnGUI() {
@@ -18,7 +20,7 @@ public class FadeCameraIn : MonoBehaviour {
   }
   
   void Update () {
-    currentColor = Color.Lerp(startColor, endColor, Time.time / duration);
+    currentColor = Color.Lerp(startColor, endColor, (Time.time - startTime) / duration);
     print(currentColor);
     if(startColor == endColor)
       enabled = false;
