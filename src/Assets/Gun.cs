@@ -10,13 +10,13 @@ public class Gun : MonoBehaviour {
     for (int x = 0; x < Input.touchCount; x++) {
       if (Input.GetTouch(x).phase == TouchPhase.Stationary) {
         if (_GunBt.guiTexture.HitTest(Input.GetTouch(x).position) && PausePlay._Pause == false && _Reload == false) {
-          StartCoroutine(WaitUntil());
+          StartCoroutine(Fire());
         }
       }
     }
   }
 
-  private IEnumerator WaitUntil() {
+  private IEnumerator Fire() {
     _Reload = true;
     Instantiate(_BulletPrefab, transform.position, Quaternion.identity);
     yield return new WaitForSeconds(.2f);
