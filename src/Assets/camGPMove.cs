@@ -16,19 +16,19 @@ public class camGPMove : MonoBehaviour {
 
   }
   private void Update() {
-    float _Cam3rdClipPlane = 35;
-    float _CamAboveClipPlane = 2;
+    float _CamAboveClipPlane = 35;
+    float _Cam3rdClipPlane = 2;
 
     if (camGPControl._changeView == false) {
 
       _newPos = _CamAbove.transform.position;
       _newRotation = _CamAbove.transform.rotation;
-      _newNearClipPlane = _Cam3rdClipPlane;
+      _newNearClipPlane = _CamAboveClipPlane;
     }
     else if (camGPControl._changeView == true) {
       _newPos = _Cam3rd.transform.position;
       _newRotation = _Cam3rd.transform.rotation;
-      _newNearClipPlane = _CamAboveClipPlane;
+      _newNearClipPlane = _Cam3rdClipPlane;
     }
 
     transform.position = Vector3.Lerp(transform.position, _newPos, Time.deltaTime * _smooth);
