@@ -54,9 +54,9 @@ public class Alien : MonoBehaviour {
 			
 			if(Lives._Lives > 0){
 				
-				GameObject _SpaceShipGo = GameObject.Find("SpaceShip");
+				GameObject _SpaceShip = GameObject.Find("SpaceShip");
 				
-				transform.position = Vector3.Lerp(transform.position, _SpaceShipGo.transform.position, _Speed * Time.deltaTime);
+				transform.position = Vector3.Lerp(transform.position, _SpaceShip.transform.position, _Speed * Time.deltaTime);
 				
 			}
 		}
