@@ -17,7 +17,7 @@ public class EnemyBulletR : MonoBehaviour {
 			transform.Translate(Vector3.zero);
 		}
 		
-		if((transform.position.y < -30)){
+		if(transform.position.y < -30){
 			
 			Destroy(gameObject);
 		}
